@@ -67,6 +67,8 @@ public class Jobs {
 		Frame(rig, "f7"); Frame(rig, "f5"); Eyes(-0.01f, 0);
 		Frame(rig, "f9"); Frustum(0.201f);
 		Frame(rig, "f10"); Frustum(0.2f);
+		for (int i = 0; i < 300; i++) Frame(rig, "f10");
+		Frustum(0.001f);
 		Frame(rig, "f1"); Frame(rig); rig.SendMessage("OnGUI");
 		Assert.Empty(GUI.labels);
 		Frame(rig, "f1"); Frame(rig); rig.SendMessage("OnGUI");

@@ -77,7 +77,7 @@ public class DreiD : MonoBehaviour {
 			 left = -(float)Screen.width/Screen.height *top; right = -left;}
 		
 		if (Input.GetKey (KeyCode.F10))	
-			{top =top- 0.001f; bottom = - top;
+			{top =Mathf.Max(top- 0.001f, 0.001f); bottom = - top;
 			 left = -(float)Screen.width/Screen.height *top; right = -left;}
 		
 		// GetKeyUp fires once per press, so each press toggles once.

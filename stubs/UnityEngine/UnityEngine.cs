@@ -90,6 +90,7 @@ namespace UnityEngine {
 		public static void Quit() { requests.Add("Quit"); }
 	}
 
+	public static class Mathf { public static float Max(float a, float b) => a > b ? a : b; }
 	public static class Debug { public static void Log(object message) { Console.WriteLine(message); } }
 	public static class Random {
 		static readonly System.Random random = new System.Random();
