@@ -15,11 +15,9 @@ public class DreiD : MonoBehaviour {
 	void LateUpdate() {
 		// Runs after Update, so this frame's F9/F10 changes apply; both eyes get identical
 		// matrices.
-		Matrix4x4 m1 = PerspectiveOffCenter(left, right, bottom , top , 0.3f , 1000);
-		Rechts.projectionMatrix = m1;
+		Rechts.projectionMatrix = PerspectiveOffCenter(left, right, bottom , top , 0.3f , 1000);
 		
-		Matrix4x4 m2 = PerspectiveOffCenter(left, right, bottom, top , 0.3f , 1000);
-		Links.projectionMatrix = m2;
+		Links.projectionMatrix = PerspectiveOffCenter(left, right, bottom, top , 0.3f , 1000);
 	}
 	
 	/// <summary>
@@ -54,17 +52,13 @@ public class DreiD : MonoBehaviour {
 	     // Undo the accumulated turn first so the shift starts from parallel cameras; eyes move
 	     // oppositely, 0.01 per frame held.
 	     if (drehung!=0){Rechts.transform.Rotate(Vector3.up, -drehung); Links.transform.Rotate(Vector3.up, drehung);} drehung = 0;
-     	 Vector3 momR = new Vector3 (Rechts.transform.position.x - 0.01f, Rechts.transform.position.y, Rechts.transform.position.z);
-	  	 Vector3 momL = new Vector3 (Links.transform.position.x +0.01f , Links.transform.position.y, Links.transform.position.z);
-	  	 Rechts.transform.position = momR;
-		 Links.transform.position = momL;}
+     	 Rechts.transform.position = new Vector3 (Rechts.transform.position.x - 0.01f, Rechts.transform.position.y, Rechts.transform.position.z);
+	  	 Links.transform.position = new Vector3 (Links.transform.position.x +0.01f , Links.transform.position.y, Links.transform.position.z);}
 		
 		if (Input.GetKey (KeyCode.F5)) {
 			 if (drehung!=0){Rechts.transform.Rotate(Vector3.up, -drehung); Links.transform.Rotate(Vector3.up, drehung);} drehung=0;
-	     	 Vector3 momR = new Vector3 (Rechts.transform.position.x +0.01F, Rechts.transform.position.y, Rechts.transform.position.z);
-	  	 	 Vector3 momL = new Vector3 (Links.transform.position.x-0.01f , Links.transform.position.y, Links.transform.position.z);
-	  	 	 Rechts.transform.position = momR;
-		 	 Links.transform.position = momL;}
+	     	 Rechts.transform.position = new Vector3 (Rechts.transform.position.x +0.01F, Rechts.transform.position.y, Rechts.transform.position.z);
+	  	 	 Links.transform.position = new Vector3 (Links.transform.position.x-0.01f , Links.transform.position.y, Links.transform.position.z);}
 		
 		if (Input.GetKey (KeyCode.F7))	
 		    { Rechts.transform.Rotate(Vector3.up,  0.1f);Links.transform.Rotate(Vector3.up, -0.1f);drehung += 0.1f;}
