@@ -28,7 +28,7 @@ for (string line; !quit && (line = System.Console.ReadLine()) != null;) {
 	if (rig != null) {
 		foreach (var c in new[] { rig.Mitte, rig.Rechts, rig.Links }) Print($"{c.name} x {c.transform.position.x:0.###} turn {c.transform.eulerAngles.y:0.###} {(c.enabled ? "on" : "off")}");
 		Print($"eyes [0,0] {rig.Rechts.projectionMatrix[0, 0]:0.###} [1,1] {rig.Rechts.projectionMatrix[1, 1]:0.###}");
-		foreach (MonoBehaviour z in new MonoBehaviour[] { audio, dialog }) Print($"{z.GetType().Name} sound {z.audio.isPlaying} animation {z.animation.isPlaying}");
+		foreach (MonoBehaviour zone in new MonoBehaviour[] { audio, dialog }) Print($"{zone.GetType().Name} sound {zone.audio.isPlaying} animation {zone.animation.isPlaying}");
 	}
 	Print("--");
 }
